@@ -1,0 +1,9 @@
+using System;
+
+namespace Iris.IfxLite
+{
+    public static class DateTimeProvider
+    {
+        public static DateTime Now => DateTime.Now;
+    }
+}
