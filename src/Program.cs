@@ -41,7 +41,6 @@ namespace BriroRio
                     new XElement("root", new XAttribute("timestamp", DateTimeProvider.Now)));
                 foreach (IQuarkDrive drive in drives)
                 {
-                    string alias = drive.UncAlias;
                     if (!drive.HasUncAlias)
                     {
                         // Drives without a UNC alias get no unc_alias attribute at all, so readers
